@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class BtnHome : MonoBehaviour {
+
+	void OnClick() {
+		Application.LoadLevel(0);
+	}
+}

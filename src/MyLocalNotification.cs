@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MyLocalNotification : MonoBehaviour {
+
+	public MyLocalNotification()
+	{
+	}
+}
