@@ -21,7 +21,7 @@ public class SelectBlushOn : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.blushes");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.blushes");
 		}
 	}
 }

@@ -22,7 +22,7 @@ public class SelectEarrings : MonoBehaviour {
 		}
 		else 
 		{			
-			Store.Instance.RequestPackage("com.example.app.earrings");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.earrings");
 		}
 	
 	}

@@ -22,7 +22,7 @@ public class SelectEyeBrows : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.eyebrows");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.eyebrows");
 		}
 	
 	}

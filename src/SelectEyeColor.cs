@@ -21,7 +21,7 @@ public class SelectEyeColor : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.eyelenses");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.eyelenses");
 		}
 	}
 }

@@ -21,7 +21,7 @@ public UITexture eyeLashTexture;
 		
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.eyelashes");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.eyelashes");
 		}
 	}
 }

@@ -21,7 +21,7 @@ public class SelectEyeShades : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.eyeshades");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.eyeshades");
 		}
 	
 	}

@@ -21,7 +21,7 @@ public class SelectGlasses : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.glasses");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.glasses");
 		}
 	
 	}

@@ -24,7 +24,7 @@ public class SelectHairs : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.hairs");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.hairs");
 		}
 	}
 }

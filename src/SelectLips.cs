@@ -24,7 +24,7 @@ public class SelectLips : MonoBehaviour {
 		}
 		else 
 		{
-			Store.Instance.RequestPackage("com.example.app.lips");
+			Store.Instance.RequestPackage("com.iconic.giraffe.dressup.mania.lips");
 		}
 	}
 }

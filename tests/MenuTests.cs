@@ -1,0 +1,47 @@
+using UnityEngine;
+using Xunit;
+
+public class MenuTests : PlayerTest
+{
+	[Fact]
+	public void PlayHidesTheMenuAndShowsTheFirstStage()
+	{
+		Run("click menu/play");
+		Assert.False(Shown("menu"));
+		Assert.True(Shown("wash"));
+	}
+
+	[Fact]
+	public void MusicTogglesAndItsIconsFollowTheVolume()
+	{
+		Run("click menu/music");
+		Assert.Equal(0, AudioListener.volume);
+		Assert.True(Shown("menu/music/off"));
+		Run("click menu/music");
+		Assert.Equal(1, AudioListener.volume);
+		Assert.False(Shown("menu/music/off"));
+		Assert.True(Shown("menu/music/on"));
+	}
+
+	[Fact]
+	public void HomeLoadsLevelZeroAgain()
+	{
+		Run("click menu/play");
+		Home();
+		Assert.True(Shown("menu"));
+		Assert.False(Shown("wash"));
+		Assert.False(Shown("final"));
+	}
+
+	[Fact]
+	public void ATouchReachesNothingHiddenOrWithItsColliderOff()
+	{
+		Run("click dressup/hairs/1");
+		Assert.Null(Texture("girl/hairs"));
+		Open("wash");
+		Run("press wash/foam", "enter wash/foam girl/face");
+		Assert.Equal(0, Alpha("girl/foam"));
+		Assert.Contains("nothing to touch at dressup/hairs/1: it is not shown", Output);
+		Assert.Contains("nothing to touch at wash/foam: its collider is off", Output);
+	}
+}
