@@ -32,6 +32,7 @@ public class BtnFb : MonoBehaviour {
 		tex.Apply();
 
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 
 		WWWForm wwwForm = new WWWForm();
 		wwwForm.AddBinaryData( "image", screenshot, "MyCreation.png" );
@@ -58,7 +59,7 @@ public class BtnFb : MonoBehaviour {
 
 	// Using Photo API
 	void CallbackPicture(FBResult res) {
-		if (res != null) {
+		if (res != null && res.Error == null) {
 			Debug.Log("Picture Posted");
 		}
 	}
@@ -71,7 +72,7 @@ public class BtnFb : MonoBehaviour {
 			FB.Login ("email,publish_actions", LoginCallback);
 		}
 		
-		if (initComplete)
+		else if (initComplete)
 			StartCoroutine(TakeScreenshotAndShare());
 	}
 }

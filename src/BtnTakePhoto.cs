@@ -12,6 +12,12 @@ public class BtnTakePhoto : MonoBehaviour
 				ScreenshotManager.ScreenshotFinishedSaving += ScreenshotSaved;
 				ScreenshotManager.ImageFinishedSaving += ImageSaved;
 		}
+
+		void OnDestroy ()
+		{
+				ScreenshotManager.ScreenshotFinishedSaving -= ScreenshotSaved;
+				ScreenshotManager.ImageFinishedSaving -= ImageSaved;
+		}
 		// Capture an on-screen image
 		void OnClick ()
 		{

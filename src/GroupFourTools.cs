@@ -74,7 +74,7 @@ public class GroupFourTools : MonoBehaviour {
 		if(col.transform.name=="toothPaste")
 		{
 			foam.alpha-=0.01f;
-			if(foam.alpha<0){
+			if(foam.alpha<0 && !isNextToolsEnabled){
 				ShowSparkles.instance.ShowParticles();
 				ShowNextBtn();
 			}

@@ -35,7 +35,8 @@ public class SetRenderQueue : MonoBehaviour {
 		if (ren != null)
 		{
 
-			mMat = new Material(ren.sharedMaterial);
+			if (mMat == null)
+				mMat = new Material(ren.sharedMaterial);
 			
 			mMat.renderQueue = renderQueue;
 			

@@ -99,7 +99,7 @@ public class WashingController : MonoBehaviour {
 	}
 	void OnTriggerStay(Collider col){
 		if(transform.name == "shampo"){
-			if(col.transform.name=="face" || col.transform.name=="face1" || col.transform.name=="face2"){
+			if((col.transform.name=="face" || col.transform.name=="face1" || col.transform.name=="face2") && !IsInvoking("EnableSoap")){
 				print("a gya");
 				shampoAnim.SetActive(true);
 				Invoke("EnableSoap",4.0f);
@@ -112,6 +112,7 @@ public class WashingController : MonoBehaviour {
 			if(col.transform.name=="face" || col.transform.name=="face1" || col.transform.name=="face2"){
 				print ("chala gya");
 				shampoAnim.SetActive(false);
+				CancelInvoke("EnableSoap");
 			}
 		}
 

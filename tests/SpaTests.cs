@@ -105,6 +105,9 @@ public class SpaTests : PlayerTest
 	public void ParticlesAreDrawnAtTheirRenderQueue()
 	{
 		Run("wait 0");
-		Assert.Equal(3100, Get<Renderer>("sparkles/particles").material.renderQueue);
+		Material drawn = Get<Renderer>("sparkles/particles").material;
+		Assert.Equal(3100, drawn.renderQueue);
+		Run("wait 1");
+		Assert.Same(drawn, Get<Renderer>("sparkles/particles").material);
 	}
 }
