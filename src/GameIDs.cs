@@ -13,7 +13,7 @@ public class GameIDs
 			return instance;
 		}
 	}
-	/// Purchases, kept in PlayerPrefs so that they last..
+	/// Purchases, kept in PlayerPrefs so that they last.
 	public bool Adsfree { get{ return Get("Adsfree"); } set{ Set("Adsfree", value); } }
 	public bool All { get{ return Get("All"); } set{ Set("All", value); } }
 	public bool Blush { get{ return Get("Blush"); } set{ Set("Blush", value); } }

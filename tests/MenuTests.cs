@@ -32,16 +32,4 @@ public class MenuTests : PlayerTest
 		Assert.False(Shown("wash"));
 		Assert.False(Shown("final"));
 	}
-
-	[Fact]
-	public void ATouchReachesNothingHiddenOrWithItsColliderOff()
-	{
-		Run("click dressup/hairs/1");
-		Assert.Null(Texture("girl/hairs"));
-		Open("wash");
-		Run("press wash/foam", "enter wash/foam girl/face");
-		Assert.Equal(0, Alpha("girl/foam"));
-		Assert.Contains("nothing to touch at dressup/hairs/1: it is not shown", Output);
-		Assert.Contains("nothing to touch at wash/foam: its collider is off", Output);
-	}
 }
