@@ -9,7 +9,7 @@ public class WashingController : MonoBehaviour {
 	public UITexture waterDrop;
 	public UITexture faceDrop;
 	public GameObject waterFall;
-	bool isSoupEnable;
+	bool isSoapEnable;
 	bool isShowerEnable;
 	bool isNextToolsEnabled;
 	public GameObject nextBtn;
@@ -38,7 +38,7 @@ public class WashingController : MonoBehaviour {
 			transform.GetComponent<TweenScale>().enabled=true;
 			transform.GetComponent<UITexture>().mainTexture=Resources.Load("bottle") as Texture;
 			transform.GetComponent<UITexture>().MakePixelPerfect();
-			if(isSoupEnable){
+			if(isSoapEnable){
 				shampoAnim.SetActive(false);
 				tools[0].collider.enabled=false;
 				tools[0].GetComponent<TweenScale>().enabled=false;
@@ -119,7 +119,7 @@ public class WashingController : MonoBehaviour {
 
 	}
 	void EnableSoap(){
-		isSoupEnable=true;
+		isSoapEnable=true;
 	}
 	void EnableShower(){
 		isShowerEnable=true;
